@@ -124,6 +124,15 @@ GraphWPF_implementation______.GraphWPF_implementation______.ox();
 WPFObjects_implementation______.WPFObjects_implementation______.pa();
 		}
         
+        /// <summary>
+        /// The runtime starts the window, whose thread keeps the program running after StartGame.
+        /// </summary>
+        public static void Main()
+        {
+            InitializeRuntime();
+            StartGame();
+        }
+        
         public static void DoNothing()
         {
         }
