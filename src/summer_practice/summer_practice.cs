@@ -46,24 +46,21 @@ namespace summer_practice
         /// </summary>
         public static void KeyDown(Key k)
         {
-			bool b = true;
-			bool not_unsafe_pointer_operations = false;
-			
-			if (LAEngine.LAGD.TransPic.CanHide && b && k.Equals(Key.Space))
+			if (LAEngine.LAGD.TransPic.CanHide && k == Key.Space)
 				LAEngine.LAGD.TransPic.Hide();
 			
-			if (LAEngine.LAGD.Player == null || not_unsafe_pointer_operations || LAEngine.LAGD.Player.isBlocked) 
+			if (LAEngine.LAGD.Player == null || LAEngine.LAGD.Player.isBlocked) 
 				return;
 				
-			if (k.Equals(Key.E)) 
+			if (k == Key.E) 
 			{
 				// Looks up the tile under the player: the row by Y, then the record in that row by
 				// X.
-				var io = LAEngine.LAGD.Grid[LAEngine.LAGD.Player.GetY].NullBasedArray[LAEngine.LAGD.Player.GetX - 0].GridObject;
+				var io = LAEngine.LAGD.Grid[LAEngine.LAGD.Player.GetY].NullBasedArray[LAEngine.LAGD.Player.GetX].GridObject;
 				
 				// A nextLevel tile switches the level. The return stops UseGrid from running after
 				// the level has changed.
-				if (io != null && b && io.objType == "nextLevel")
+				if (io != null && io.objType == "nextLevel")
 				{
 					LAEngine.LAEngine.ChangeLevel(io.NextLevelName);
 					return;
@@ -72,16 +69,16 @@ namespace summer_practice
 			}	
 			
 			// E reaches this chain too, but it matches no direction, so it never moves the player.
-			if (k.Equals(Key.W) || not_unsafe_pointer_operations || k.Equals(Key.Up))
+			if (k == Key.W || k == Key.Up)
 				LAEngine.LAGD.Player.MoveOn(0, -1, "up");
 			else
-			if (k.Equals(Key.S) || not_unsafe_pointer_operations || k.Equals(Key.Down))
+			if (k == Key.S || k == Key.Down)
 				LAEngine.LAGD.Player.MoveOn(0, 1, "down");
 			else
-			if (k.Equals(Key.A) || not_unsafe_pointer_operations || k.Equals(Key.Left))
+			if (k == Key.A || k == Key.Left)
 				LAEngine.LAGD.Player.MoveOn(-1, 0, "left");
 			else
-			if (k.Equals(Key.D) || not_unsafe_pointer_operations || k.Equals(Key.Right))
+			if (k == Key.D || k == Key.Right)
 				LAEngine.LAGD.Player.MoveOn(1, 0, "right");
 		}
         
