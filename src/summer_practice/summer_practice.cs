@@ -96,10 +96,10 @@ namespace summer_practice
             LAEngine.LALoader loader = new LAEngine.LALoader("data/userdata.json");
             // The starting level is the name stored at $.current_level in the save file.
             LAEngine.LAEngine.ChangeLevel(loader.GetValue<String>("$.current_level"));
-            // Delegate.Combine keeps any existing frame handlers. The key handler below replaces
+            // += keeps any existing frame handlers. The key handler below replaces
             // any existing one.
-            WPFObjects.WPFObjects.OnDrawFrame = ((WPFObjects.DrawHandler)(Delegate.Combine(WPFObjects.WPFObjects.OnDrawFrame, new WPFObjects.DrawHandler(OnDraw))));
-            WPFObjects.WPFObjects.OnKeyDown = new WPFObjects.KeyHandler(KeyDown);
+            WPFObjects.WPFObjects.OnDrawFrame += OnDraw;
+            WPFObjects.WPFObjects.OnKeyDown = KeyDown;
         }
         public static bool initialized;
         
