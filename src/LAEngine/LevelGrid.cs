@@ -18,8 +18,8 @@ namespace LAEngine
 		{
 			NullBasedArray = new levelGridRecord[27];
 			for (int i = 0; i < 27; ++i){
-				// Every record is initialised through mq before the grid is used.
-				NullBasedArray[i].mq();
+				// Every record is initialised through Init before the grid is used.
+				NullBasedArray[i].Init();
 			}
 		}
 

@@ -11,7 +11,7 @@ namespace LAEngine
 		/// <summary>
 		/// An empty cell that the player can enter.
 		/// </summary>
-		public void mq()
+		public void Init()
 		{
 			GridObject = null;
 			CanEnter = true;
