@@ -32,14 +32,14 @@ namespace LAEngine
 			return result;
 		}
 
-		internal levelGridRecord get_val(int param)
+		internal levelGridRecord get_val(int index)
 		{
-			return ( NullBasedArray[param - 0]);
+			return NullBasedArray[index];
 		}
 
-		internal void set_val(int left,levelGridRecord right)
+		internal void set_val(int index, levelGridRecord value)
 		{
-			NullBasedArray[left - 0] = right;
+			NullBasedArray[index] = value;
 		}
 		
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
@@ -47,7 +47,7 @@ namespace LAEngine
 			return NullBasedArray.GetEnumerator();
 		}
 
-		public System.Collections.Generic.IEnumerator<levelGridRecord> GetEnumerator()
+		public IEnumerator<levelGridRecord> GetEnumerator()
 		{
 			return ((IEnumerable<levelGridRecord>)NullBasedArray).GetEnumerator();
 		}
